@@ -126,7 +126,7 @@ public class Player
         }
         catch (TargetInvocationException e)
         {
-            Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message + Environment.NewLine + e.InnerException.StackTrace);
+            Debug.LogException(e.InnerException);
         }
     }
 

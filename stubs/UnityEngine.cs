@@ -95,7 +95,7 @@ namespace UnityEngine
                 pending.Remove(next);
                 time = next.due;
                 try { next.action(); }
-                catch (Exception e) { Console.WriteLine(e.InnerException ?? e); }
+                catch (Exception e) { Debug.LogException(e is TargetInvocationException t ? t.InnerException : e); }
             }
             time = end;
         }
@@ -219,6 +219,11 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
+
+        public static void LogException(Exception exception)
+        {
+            Console.WriteLine(exception.GetType().Name + ": " + exception.Message + Environment.NewLine + exception.StackTrace);
+        }
     }
 
     public static class Random

@@ -23,7 +23,7 @@ public class Player
     static readonly Type[] Placeholders = { typeof(Sprite), typeof(AudioClip), typeof(GameObject), typeof(Animation), typeof(Image), typeof(Button) };
     static readonly Dictionary<string, int> Counts = new Dictionary<string, int>
     {
-        ["backgrounds"] = 2, ["AllItems"] = 7, ["galleryImages"] = 12, ["levelMainButtons"] = 9, ["voiceOvers"] = 3, ["btnsLvl"] = 4,
+        ["backgrounds"] = 2, ["AllItems"] = 7, ["galleryImages"] = 12, ["levelMainButtons"] = 9, ["l3MainButtons"] = 10, ["voiceOvers"] = 3, ["btnsLvl"] = 4,
     };
     static readonly string[] Inactive =
     {
@@ -237,7 +237,7 @@ public class Player
                 field.SetValue(component, Make(type, field.Name, field.Name));
                 continue;
             }
-            int count = Regex.IsMatch(field.Name, "DefaultSprite$|ButtonSprites$|^l3MainButtons$") ? 10 : Counts.GetValueOrDefault(field.Name, 6);
+            int count = Regex.IsMatch(field.Name, "DefaultSprite$|ButtonSprites$") ? 10 : Counts.GetValueOrDefault(field.Name, 6);
             var array = Array.CreateInstance(type, count);
             for (int i = 0; i < count; i++)
                 array.SetValue(Make(type, field.Name + "[" + i + "]", field.Name), i);

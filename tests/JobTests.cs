@@ -1,6 +1,5 @@
 // One test for each job of the game, through the scenes as the player builds them.
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;

@@ -69,19 +69,16 @@ public class Player
             return;
         }
         var parameters = target.method.GetParameters();
-        if (parameters.Length != words.Length - 1)
-        {
-            Console.WriteLine(words[0] + " takes " + (parameters.Length == 0 ? "no argument" : "one " + parameters[0].ParameterType.Name + " argument"));
-            return;
-        }
-        object[] arguments;
+        object[] arguments = null;
         try
         {
-            arguments = parameters.Select(p => Convert.ChangeType(words[1], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+            if (parameters.Length == words.Length - 1)
+                arguments = parameters.Select(p => Convert.ChangeType(words[1], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
         }
-        catch (FormatException)
+        catch (Exception e) when (e is FormatException || e is OverflowException) { }
+        if (arguments == null)
         {
-            Console.WriteLine(words[0] + " takes one " + parameters[0].ParameterType.Name + " argument");
+            Console.WriteLine(words[0] + " takes " + (parameters.Length == 0 ? "no argument" : "one " + parameters[0].ParameterType.Name + " argument"));
             return;
         }
         Call(target.component, target.method, arguments);

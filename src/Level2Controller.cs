@@ -112,7 +112,7 @@ public class Level2Controller : MonoBehaviour
     {
         PlayerPrefs.SetInt("Level", levelIndex);
         PlayerPrefs.Save();
-        if (levelIndex == 1)
+        if (levelIndex == 2)
         {
             LTwoobject.SetActive(true);
         }

@@ -103,13 +103,13 @@ public class Level4Controller : MonoBehaviour
 
     /// <summary>
     /// Writes and saves "Level" unconditionally. The picture is activated only when the number
-    /// equals 3.
+    /// equals 4.
     /// </summary>
     public void CheckLevelInput(int levelIndex)
     {
         PlayerPrefs.SetInt("Level", levelIndex);
         PlayerPrefs.Save();
-        if (levelIndex == 3)
+        if (levelIndex == 4)
         {
             LFourobject.SetActive(true);
         }

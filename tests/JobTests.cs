@@ -93,6 +93,17 @@ public class JobTests : GameTest
             Assert.Same(levels.level_ThreeButtonSprites[i], levels.l3MainButtons[i].GetComponent<Image>().overrideSprite);
         Assert.True(levels.GetComponent<AudioSource>().isPlaying);
         Assert.Equal(3, PlayerPrefs.GetInt("Level"));
+
+        var older = new GameObject("older copies");
+        var level2 = older.AddComponent<Level2Controller>();
+        var level4 = older.AddComponent<Level4Controller>();
+        level2.LTwoobject = new GameObject("LTwoobject");
+        level4.LFourobject = new GameObject("LFourobject");
+        level2.LTwoobject.SetActive(false);
+        level4.LFourobject.SetActive(false);
+        level2.CheckLevelInput(2);
+        level4.CheckLevelInput(4);
+        Assert.True(level2.LTwoobject.activeSelf && level4.LFourobject.activeSelf);
     }
 
     [Fact]

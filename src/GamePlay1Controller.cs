@@ -212,7 +212,7 @@ public class GamePlay1Controller : MonoBehaviour
             PlayerPrefs.SetInt("keyincrease", increaserEvery);
 
 
-            Debug.Log("" + PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("keyincrease")));
+            Debug.Log("" + PlayerPrefs.GetString("key" + (PlayerPrefs.GetInt("keyincrease") - 1)));
         }
 
 

@@ -178,7 +178,7 @@ public class GamePlay2Controller : MonoBehaviour
             increaserEvery = PlayerPrefs.GetInt("keyincrease") + 1;
             PlayerPrefs.SetInt("keyincrease", increaserEvery);
 
-            Debug.Log("" + PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("keyincrease")));
+            Debug.Log("" + PlayerPrefs.GetString("key" + (PlayerPrefs.GetInt("keyincrease") - 1)));
         }
         if (!SettingEnvoirement.comeFromLevelSelection)
         {

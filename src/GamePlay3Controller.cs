@@ -163,7 +163,7 @@ public class GamePlay3Controller : MonoBehaviour
             PlayerPrefs.SetString("key" + PlayerPrefs.GetInt("keyincrease"), value);
             increaserEvery = PlayerPrefs.GetInt("keyincrease") + 1;
             PlayerPrefs.SetInt("keyincrease", increaserEvery);
-            Debug.Log(PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("keyincrease")));
+            Debug.Log(PlayerPrefs.GetString("key" + (PlayerPrefs.GetInt("keyincrease") - 1)));
 
         }
         // This path edits an existing gallery entry, so it overwrites "key" + finalindex and

@@ -144,7 +144,7 @@ public class GamePlay4Controller : MonoBehaviour
             PlayerPrefs.SetString("key" + PlayerPrefs.GetInt("keyincrease"), value);
             increaserEvery = PlayerPrefs.GetInt("keyincrease") + 1;
             PlayerPrefs.SetInt("keyincrease", increaserEvery);
-            Debug.Log("" + PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("keyincrease")));
+            Debug.Log("" + PlayerPrefs.GetString("key" + (PlayerPrefs.GetInt("keyincrease") - 1)));
 
         }
         if (!SettingEnvoirement.comeFromLevelSelection)

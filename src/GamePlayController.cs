@@ -317,7 +317,7 @@ public void Starter()
             PlayerPrefs.SetString("key" + PlayerPrefs.GetInt("keyincrease"), value);
             increaserEvery = PlayerPrefs.GetInt("keyincrease") + 1;
             PlayerPrefs.SetInt("keyincrease", increaserEvery);
-            Debug.Log("" + PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("keyincrease")));
+            Debug.Log("" + PlayerPrefs.GetString("key" + (PlayerPrefs.GetInt("keyincrease") - 1)));
         }
         // When reopening a gallery design, the record under finalindex is overwritten rather than
         // added. The screenshot keeps the same finalindex number, so the gallery pairs the two.

@@ -1,6 +1,6 @@
 /*
  * Runs the gallery scene: shows the screenshot of each saved design as a thumbnail, and reopens a
- * design in its level scene when its thumbnail is clicked. The static abc flag tells
+ * design in its level scene when its thumbnail is clicked. The static comeFromGallery flag tells
  * GamePlayController that the open design came from the gallery.
  */
 using System;
@@ -11,7 +11,7 @@ using UnityEngine.UI;
 
 public class GalleryStart : MonoBehaviour {
 
-    public static bool abc;
+    public static bool comeFromGallery;
     public Image[] galleryImages;
 
     void Start () {
@@ -39,7 +39,7 @@ public class GalleryStart : MonoBehaviour {
         PlayerPrefs.SetString("levelNum", levelNo);
         PlayerPrefs.SetInt("Selectlevel", int.Parse(levelNo));
         PlayerPrefs.Save();
-        abc = true;
+        comeFromGallery = true;
         SettingEnvoirement.comeFromLevelSelection = false;
         SceneManager.LoadScene("Level" + levelNo);
     }

@@ -126,7 +126,7 @@ public class GamePlay1Controller : MonoBehaviour
     private void Start()
     {
         // A design opened from the gallery can be saved again at once, without five new picks.
-        if (GalleryStart.abc == true)
+        if (GalleryStart.comeFromGallery == true)
         {
             svebtn.SetActive(true);
         }

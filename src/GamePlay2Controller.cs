@@ -100,7 +100,7 @@ public class GamePlay2Controller : MonoBehaviour
     {
         // A static flag from GalleryStart decides whether the save button is available from the
         // start.
-        if (GalleryStart.abc)
+        if (GalleryStart.comeFromGallery)
         {
             svebtn.SetActive(true);
           

@@ -79,9 +79,9 @@ public class GamePlay3Controller : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // The save button starts visible when GalleryStart.abc is set, instead of waiting for
+        // The save button starts visible when GalleryStart.comeFromGallery is set, instead of waiting for
         // enough picks in SetFromPanel.
-        if (GalleryStart.abc)
+        if (GalleryStart.comeFromGallery)
         {
             svebtn.SetActive(true);
         }

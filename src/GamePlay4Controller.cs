@@ -30,7 +30,7 @@ public class GamePlay4Controller : MonoBehaviour
     SettingEnvoirement instance;
     private void Start()
     {
-        if (GalleryStart.abc)
+        if (GalleryStart.comeFromGallery)
         {
             svebtn.SetActive(true);
         }

@@ -206,7 +206,7 @@ public class GamePlayController : MonoBehaviour
     private void Start()
     {
         // Opening from the gallery shows the save button at once, without the five-pick rule.
-        if (GalleryStart.abc)
+        if (GalleryStart.comeFromGallery)
         {
             svebtn.SetActive(true);
         }

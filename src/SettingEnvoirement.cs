@@ -23,7 +23,7 @@ public class SettingEnvoirement : MonoBehaviour {
     void Start () {
         source = GetComponent<AudioSource>();
         Music();
-        GalleryStart.abc = false;
+        GalleryStart.comeFromGallery = false;
       
     }
    public void Music()

@@ -17,7 +17,7 @@ public abstract class GameTest : IDisposable
     {
         PlayerPrefs.DeleteAll();
         SettingEnvoirement.comeFromLevelSelection = false;
-        GalleryStart.abc = false;
+        GalleryStart.comeFromGallery = false;
         SceneManager.Requested = null;
         Time.CancelPending();
         foreach (var file in Directory.GetFiles(Application.persistentDataPath))

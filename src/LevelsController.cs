@@ -23,7 +23,7 @@ public class LevelsController : MonoBehaviour
     public AudioSource source;
     public Sprite mute;
     public Sprite unmute;
-    public new Button musicbtn;
+    public Button musicbtn;
     /// <summary>
     /// Root objects of the four rooms; only the chosen level's room is activated here, and the
     /// others keep their scene state.
@@ -40,7 +40,7 @@ public class LevelsController : MonoBehaviour
     /// <summary>
     /// Set to the chosen level only by CheckLevelInput.
     /// </summary>
-    int parent;
+    int selectedLevel;
     /// <summary>
     /// Slot images of each room, filled in order from a saved design; levels 1, 2 and 4 read nine
     /// saved values and level 3 reads ten, while level 1 also needs a tenth image for the window
@@ -238,128 +238,123 @@ public class LevelsController : MonoBehaviour
 
         // The level is compared as text: "1" matches, but a value such as "01" is stored above as
         // Level 1 while matching none of the branches, so no room is activated.
-        if (levelIndex == 1.ToString())
+        if (levelIndex == "1")
         {
             LOneobject.SetActive(true);
             // The saved design is stored under "key" plus the finalindex setting, e.g. finalindex
             // 3 reads "key3"; with no setting, GetInt returns 0 and the key becomes "key0".
-            string dateCode = "key" + PlayerPrefs.GetInt("finalindex");
-            string data = PlayerPrefs.GetString(dateCode);
-            Debug.Log(data);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
 
 
             // Splitting on both "=" and space turns "a=0 b=3" into a, 0, b, 3, so names and values
             // alternate; a double or trailing space adds an empty token and shifts that
             // alternation.
-            string[] TwoWords1 = data.Split(new string[] { "=", " " }, StringSplitOptions.None);
+            string[] splitStr = savedData.Split(new string[] { "=", " " }, StringSplitOptions.None);
 
-            List<string> donotuse1 = new List<string>();
-            List<string> donotuse2 = new List<string>();
-            bool pre = true;
-            int count1 = 0;
-            int count2 = 0;
-            // Tokens at even positions go to donotuse1 and tokens at odd positions to donotuse2,
-            // so donotuse2 holds the saved values in order.
-            for (int i = 0; i < TwoWords1.Length; i++)
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            // Tokens at even positions go to savedObjectName and tokens at odd positions to
+            // savedSpriteIndex, so savedSpriteIndex holds the saved values in order.
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (pre == true)
+                if (isName == true)
                 {
-                    pre = false;
-                    donotuse1.Add(TwoWords1[i]);
-                    count1++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    pre = true;
-                    donotuse2.Add(TwoWords1[i]);
-                    count2++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
             // Value position n feeds image slot n-1, starting at position 1, so position 0 is not
             // read, and at least ten pairs must be saved or the indexing throws; an empty saved
-            // string splits into one empty token and leaves donotuse2 empty. A value of 0 keeps
-            // the slot's default sprite, and any other value k picks element k of that slot's
+            // string splits into one empty token and leaves savedSpriteIndex empty. A value of 0
+            // keeps the slot's default sprite, and any other value k picks element k of that slot's
             // panel array, e.g. value 3 at position 2 shows level_1ButtonTwo_Panel[3] in slot 1.
-            if (int.Parse(donotuse2[1]) == 0)
+            if (int.Parse(savedSpriteIndex[1]) == 0)
             {
                 L_One_Images[0].overrideSprite = LevelOneDefaultSprite[0];
             }
             else
             {
-                L_One_Images[0].overrideSprite = level_1ButtonOne_Panel[int.Parse(donotuse2[1])];
+                L_One_Images[0].overrideSprite = level_1ButtonOne_Panel[int.Parse(savedSpriteIndex[1])];
             }
 
-            if (int.Parse(donotuse2[2]) == 0)
+            if (int.Parse(savedSpriteIndex[2]) == 0)
             {
                 L_One_Images[1].overrideSprite = LevelOneDefaultSprite[1];
             }
             else
             {
-                L_One_Images[1].overrideSprite = level_1ButtonTwo_Panel[int.Parse(donotuse2[2])];
+                L_One_Images[1].overrideSprite = level_1ButtonTwo_Panel[int.Parse(savedSpriteIndex[2])];
             }
 
 
-            if (int.Parse(donotuse2[3]) == 0)
+            if (int.Parse(savedSpriteIndex[3]) == 0)
             {
                 L_One_Images[2].overrideSprite = LevelOneDefaultSprite[2];
             }
             else
             {
-                L_One_Images[2].overrideSprite = level_1ButtonThree_Panel[int.Parse(donotuse2[3])];
+                L_One_Images[2].overrideSprite = level_1ButtonThree_Panel[int.Parse(savedSpriteIndex[3])];
             }
 
-            if (int.Parse(donotuse2[4]) == 0)
+            if (int.Parse(savedSpriteIndex[4]) == 0)
             {
                 L_One_Images[3].overrideSprite = LevelOneDefaultSprite[3];
             }
             else
             {
-                L_One_Images[3].overrideSprite = level_1ButtonFour_Panel[int.Parse(donotuse2[4])];
+                L_One_Images[3].overrideSprite = level_1ButtonFour_Panel[int.Parse(savedSpriteIndex[4])];
             }
 
 
-            if (int.Parse(donotuse2[5]) == 0)
+            if (int.Parse(savedSpriteIndex[5]) == 0)
             {
                 L_One_Images[4].overrideSprite = LevelOneDefaultSprite[4];
             }
             else
             {
-                L_One_Images[4].overrideSprite = level_1ButtonFive_Panel[int.Parse(donotuse2[5])];
+                L_One_Images[4].overrideSprite = level_1ButtonFive_Panel[int.Parse(savedSpriteIndex[5])];
             }
-            if (int.Parse(donotuse2[6]) == 0)
+            if (int.Parse(savedSpriteIndex[6]) == 0)
             {
                 L_One_Images[5].overrideSprite = LevelOneDefaultSprite[5];
             }
             else
             {
-                L_One_Images[5].overrideSprite = level_1ButtonSix_Panel[int.Parse(donotuse2[6])];
+                L_One_Images[5].overrideSprite = level_1ButtonSix_Panel[int.Parse(savedSpriteIndex[6])];
             }
 
-            if (int.Parse(donotuse2[7]) == 0)
+            if (int.Parse(savedSpriteIndex[7]) == 0)
             {
                 L_One_Images[6].overrideSprite = LevelOneDefaultSprite[6];
             }
             else
             {
-                L_One_Images[6].overrideSprite = level_1ButtonSeven_Panel[int.Parse(donotuse2[7])];
+                L_One_Images[6].overrideSprite = level_1ButtonSeven_Panel[int.Parse(savedSpriteIndex[7])];
             }
 
-            if (int.Parse(donotuse2[8]) == 0)
+            if (int.Parse(savedSpriteIndex[8]) == 0)
             {
                 L_One_Images[7].overrideSprite = LevelOneDefaultSprite[7];
             }
             else
             {
-                L_One_Images[7].overrideSprite = level_1ButtonEight_Panel[int.Parse(donotuse2[8])];
+                L_One_Images[7].overrideSprite = level_1ButtonEight_Panel[int.Parse(savedSpriteIndex[8])];
             }
-            if (int.Parse(donotuse2[9]) == 0)
+            if (int.Parse(savedSpriteIndex[9]) == 0)
             {
                 L_One_Images[8].overrideSprite = LevelOneDefaultSprite[8];
             }
 
             else
             {
-                L_One_Images[8].overrideSprite = level_1ButtonNine_Panel[int.Parse(donotuse2[9])];
+                L_One_Images[8].overrideSprite = level_1ButtonNine_Panel[int.Parse(savedSpriteIndex[9])];
             }
             // Level 1's tenth slot is not read from the saved data.
             L_One_Images[9].overrideSprite = window;
@@ -378,114 +373,109 @@ public class LevelsController : MonoBehaviour
                 levelMainButtons[i].GetComponent<Image>().SetNativeSize();
             }
         }
-        else if (levelIndex == 2.ToString())
+        else if (levelIndex == "2")
         {
             // The same restore as level 1, using level 2's arrays and without the window slot.
             LTwoobject.SetActive(true);
-            string dateCode = "key" + PlayerPrefs.GetInt("finalindex");
-            string data = PlayerPrefs.GetString(dateCode);
-            Debug.Log(data);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
 
 
-            string[] TwoWords1 = data.Split(new string[] { "=", " " }, StringSplitOptions.None);
+            string[] splitStr = savedData.Split(new string[] { "=", " " }, StringSplitOptions.None);
 
-            List<string> donotuse1 = new List<string>();
-            List<string> donotuse2 = new List<string>();
-            bool pre = true;
-            int count1 = 0;
-            int count2 = 0;
-            for (int i = 0; i < TwoWords1.Length; i++)
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (pre == true)
+                if (isName == true)
                 {
-                    pre = false;
-                    donotuse1.Add(TwoWords1[i]);
-                    count1++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    pre = true;
-                    donotuse2.Add(TwoWords1[i]);
-                    count2++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            if (int.Parse(donotuse2[1]) == 0)
+            if (int.Parse(savedSpriteIndex[1]) == 0)
             {
                 L_Two_Images[0].overrideSprite = LevelTwoDefaultSprite[0];
             }
             else
             {
-                L_Two_Images[0].overrideSprite = level_2ButtonOne_Panel[int.Parse(donotuse2[1])];
+                L_Two_Images[0].overrideSprite = level_2ButtonOne_Panel[int.Parse(savedSpriteIndex[1])];
             }
 
-            if (int.Parse(donotuse2[2]) == 0)
+            if (int.Parse(savedSpriteIndex[2]) == 0)
             {
                 L_Two_Images[1].overrideSprite = LevelTwoDefaultSprite[1];
             }
             else
             {
-                L_Two_Images[1].overrideSprite = level_2ButtonTwo_Panel[int.Parse(donotuse2[2])];
+                L_Two_Images[1].overrideSprite = level_2ButtonTwo_Panel[int.Parse(savedSpriteIndex[2])];
             }
 
-            if (int.Parse(donotuse2[3]) == 0)
+            if (int.Parse(savedSpriteIndex[3]) == 0)
             {
                 L_Two_Images[2].overrideSprite = LevelTwoDefaultSprite[2];
             }
             else
             {
-                L_Two_Images[2].overrideSprite = level_2ButtonThree_Panel[int.Parse(donotuse2[3])];
+                L_Two_Images[2].overrideSprite = level_2ButtonThree_Panel[int.Parse(savedSpriteIndex[3])];
             }
-            if (int.Parse(donotuse2[4]) == 0)
+            if (int.Parse(savedSpriteIndex[4]) == 0)
             {
                 L_Two_Images[3].overrideSprite = LevelTwoDefaultSprite[3];
             }
             else
             {
-                L_Two_Images[3].overrideSprite = level_2ButtonFour_Panel[int.Parse(donotuse2[4])];
+                L_Two_Images[3].overrideSprite = level_2ButtonFour_Panel[int.Parse(savedSpriteIndex[4])];
             }
-            if (int.Parse(donotuse2[5]) == 0)
+            if (int.Parse(savedSpriteIndex[5]) == 0)
             {
                 L_Two_Images[4].overrideSprite = LevelTwoDefaultSprite[4];
             }
             else
             {
-                L_Two_Images[4].overrideSprite = level_2ButtonFive_Panel[int.Parse(donotuse2[5])];
+                L_Two_Images[4].overrideSprite = level_2ButtonFive_Panel[int.Parse(savedSpriteIndex[5])];
             }
 
-            if (int.Parse(donotuse2[6]) == 0)
+            if (int.Parse(savedSpriteIndex[6]) == 0)
             {
                 L_Two_Images[5].overrideSprite = LevelTwoDefaultSprite[5];
             }
             else
             {
-                L_Two_Images[5].overrideSprite = level_2ButtonSix_Panel[int.Parse(donotuse2[6])];
+                L_Two_Images[5].overrideSprite = level_2ButtonSix_Panel[int.Parse(savedSpriteIndex[6])];
             }
 
-            if (int.Parse(donotuse2[7]) == 0)
+            if (int.Parse(savedSpriteIndex[7]) == 0)
             {
                 L_Two_Images[6].overrideSprite = LevelTwoDefaultSprite[6];
             }
             else
             {
-                L_Two_Images[6].overrideSprite = level_2ButtonSeven_Panel[int.Parse(donotuse2[7])];
+                L_Two_Images[6].overrideSprite = level_2ButtonSeven_Panel[int.Parse(savedSpriteIndex[7])];
             }
 
-            if (int.Parse(donotuse2[8]) == 0)
+            if (int.Parse(savedSpriteIndex[8]) == 0)
             {
                 L_Two_Images[7].overrideSprite = LevelTwoDefaultSprite[7];
             }
             else
             {
-                L_Two_Images[7].overrideSprite = level_2ButtonEight_Panel[int.Parse(donotuse2[8])];
+                L_Two_Images[7].overrideSprite = level_2ButtonEight_Panel[int.Parse(savedSpriteIndex[8])];
             }
-            if (int.Parse(donotuse2[9]) == 0)
+            if (int.Parse(savedSpriteIndex[9]) == 0)
             {
                 L_Two_Images[8].overrideSprite = LevelTwoDefaultSprite[8];
             }
 
             else
             {
-                L_Two_Images[8].overrideSprite = level_2ButtonNine_Panel[int.Parse(donotuse2[9])];
+                L_Two_Images[8].overrideSprite = level_2ButtonNine_Panel[int.Parse(savedSpriteIndex[9])];
             }
             for (int i = 0; i < Panelsbtn.Length; i++)
             {
@@ -497,7 +487,7 @@ public class LevelsController : MonoBehaviour
                 levelMainButtons[i].GetComponent<Image>().SetNativeSize();
             }
         }
-        else if (levelIndex == 3.ToString())
+        else if (levelIndex == "3")
         {
             // Level 3 has its own detail panel and button set, so the shared detail panel and
             // SceneButtons are hidden.
@@ -507,123 +497,118 @@ public class LevelsController : MonoBehaviour
 
             SceneButtons.SetActive(false);
 
-            string dateCode = "key" + PlayerPrefs.GetInt("finalindex");
-            string data = PlayerPrefs.GetString(dateCode);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             // Parsed the same way as the other levels, but ten values are read, so at least eleven
             // pairs must be saved.
-            string[] TwoWords1 = data.Split(new string[] { "=", " " }, StringSplitOptions.None);
+            string[] splitStr = savedData.Split(new string[] { "=", " " }, StringSplitOptions.None);
 
-            List<string> donotuse1 = new List<string>();
-            List<string> donotuse2 = new List<string>();
-            bool pre = true;
-            int count1 = 0;
-            int count2 = 0;
-            for (int i = 0; i < TwoWords1.Length; i++)
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (pre == true)
+                if (isName == true)
                 {
-                    pre = false;
-                    donotuse1.Add(TwoWords1[i]);
-                    count1++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    pre = true;
-                    donotuse2.Add(TwoWords1[i]);
-                    count2++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            Debug.Log(data);
+            Debug.Log(savedData);
             // This runs before any slot is set, so with fewer than eleven saved values this line
             // already throws.
-            Debug.Log(donotuse2[10]);
-            if (int.Parse(donotuse2[1]) == 0)
+            Debug.Log(savedSpriteIndex[10]);
+            if (int.Parse(savedSpriteIndex[1]) == 0)
             {
                 L_Three_Images[0].overrideSprite = LevelThreeDefaultSprite[0];
             }
             else
             {
-                L_Three_Images[0].overrideSprite = level_3ButtonOne_Panel[int.Parse(donotuse2[1])];
+                L_Three_Images[0].overrideSprite = level_3ButtonOne_Panel[int.Parse(savedSpriteIndex[1])];
             }
 
-            if (int.Parse(donotuse2[2]) == 0)
+            if (int.Parse(savedSpriteIndex[2]) == 0)
             {
                 L_Three_Images[1].overrideSprite = LevelThreeDefaultSprite[1];
             }
             else
             {
-                L_Three_Images[1].overrideSprite = level_3ButtonTwo_Panel[int.Parse(donotuse2[2])];
+                L_Three_Images[1].overrideSprite = level_3ButtonTwo_Panel[int.Parse(savedSpriteIndex[2])];
             }
 
-            if (int.Parse(donotuse2[3]) == 0)
+            if (int.Parse(savedSpriteIndex[3]) == 0)
             {
                 L_Three_Images[2].overrideSprite = LevelThreeDefaultSprite[2];
             }
             else
             {
-                L_Three_Images[2].overrideSprite = level_3ButtonThree_Panel[int.Parse(donotuse2[3])];
+                L_Three_Images[2].overrideSprite = level_3ButtonThree_Panel[int.Parse(savedSpriteIndex[3])];
             }
-            if (int.Parse(donotuse2[4]) == 0)
+            if (int.Parse(savedSpriteIndex[4]) == 0)
             {
                 L_Three_Images[3].overrideSprite = LevelThreeDefaultSprite[3];
             }
             else
             {
-                L_Three_Images[3].overrideSprite = level_3ButtonFour_Panel[int.Parse(donotuse2[4])];
+                L_Three_Images[3].overrideSprite = level_3ButtonFour_Panel[int.Parse(savedSpriteIndex[4])];
             }
-            if (int.Parse(donotuse2[5]) == 0)
+            if (int.Parse(savedSpriteIndex[5]) == 0)
             {
                 L_Three_Images[4].overrideSprite = LevelThreeDefaultSprite[4];
             }
             else
             {
-                L_Three_Images[4].overrideSprite = level_3ButtonFive_Panel[int.Parse(donotuse2[5])];
+                L_Three_Images[4].overrideSprite = level_3ButtonFive_Panel[int.Parse(savedSpriteIndex[5])];
             }
 
-            if (int.Parse(donotuse2[6]) == 0)
+            if (int.Parse(savedSpriteIndex[6]) == 0)
             {
                 L_Three_Images[5].overrideSprite = LevelThreeDefaultSprite[5];
             }
             else
             {
-                L_Three_Images[5].overrideSprite = level_3ButtonSix_Panel[int.Parse(donotuse2[6])];
+                L_Three_Images[5].overrideSprite = level_3ButtonSix_Panel[int.Parse(savedSpriteIndex[6])];
             }
 
-            if (int.Parse(donotuse2[7]) == 0)
+            if (int.Parse(savedSpriteIndex[7]) == 0)
             {
                 L_Three_Images[6].overrideSprite = LevelThreeDefaultSprite[6];
             }
             else
             {
-                L_Three_Images[6].overrideSprite = level_3ButtonSeven_Panel[int.Parse(donotuse2[7])];
+                L_Three_Images[6].overrideSprite = level_3ButtonSeven_Panel[int.Parse(savedSpriteIndex[7])];
             }
 
-            if (int.Parse(donotuse2[8]) == 0)
+            if (int.Parse(savedSpriteIndex[8]) == 0)
             {
                 L_Three_Images[7].overrideSprite = LevelThreeDefaultSprite[7];
             }
             else
             {
-                L_Three_Images[7].overrideSprite = level_3ButtonEight_Panel[int.Parse(donotuse2[8])];
+                L_Three_Images[7].overrideSprite = level_3ButtonEight_Panel[int.Parse(savedSpriteIndex[8])];
             }
-            if (int.Parse(donotuse2[9]) == 0)
+            if (int.Parse(savedSpriteIndex[9]) == 0)
             {
                 L_Three_Images[8].overrideSprite = LevelThreeDefaultSprite[8];
             }
 
             else
             {
-                L_Three_Images[8].overrideSprite = level_3ButtonNine_Panel[int.Parse(donotuse2[9])];
+                L_Three_Images[8].overrideSprite = level_3ButtonNine_Panel[int.Parse(savedSpriteIndex[9])];
             }
 
-            if (int.Parse(donotuse2[10]) == 0)
+            if (int.Parse(savedSpriteIndex[10]) == 0)
             {
                 L_Three_Images[9].overrideSprite = LevelThreeDefaultSprite[9];
             }
 
             else
             {
-                L_Three_Images[9].overrideSprite = level_3ButtonTen_Panel[int.Parse(donotuse2[10])];
+                L_Three_Images[9].overrideSprite = level_3ButtonTen_Panel[int.Parse(savedSpriteIndex[10])];
             }
             for (int i = 0; i < Panelsbtn.Length; i++)
             {
@@ -637,117 +622,112 @@ public class LevelsController : MonoBehaviour
                 l3MainButtons[i].GetComponent<Image>().SetNativeSize();
             }
         }
-        else if (levelIndex == 4.ToString())
+        else if (levelIndex == "4")
         {
             // The same restore as level 2, using level 4's arrays.
             LFourobject.SetActive(true);
-            string dateCode = "key" + PlayerPrefs.GetInt("finalindex");
-            string data = PlayerPrefs.GetString(dateCode);
-            Debug.Log(data);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
 
 
-            string[] TwoWords1 = data.Split(new string[] { "=", " " }, StringSplitOptions.None);
+            string[] splitStr = savedData.Split(new string[] { "=", " " }, StringSplitOptions.None);
 
-            List<string> donotuse1 = new List<string>();
-            List<string> donotuse2 = new List<string>();
-            bool pre = true;
-            int count1 = 0;
-            int count2 = 0;
-            for (int i = 0; i < TwoWords1.Length; i++)
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (pre == true)
+                if (isName == true)
                 {
-                    pre = false;
-                    donotuse1.Add(TwoWords1[i]);
-                    count1++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    pre = true;
-                    donotuse2.Add(TwoWords1[i]);
-                    count2++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            if (int.Parse(donotuse2[1]) == 0)
+            if (int.Parse(savedSpriteIndex[1]) == 0)
             {
                 L_Four_Images[0].overrideSprite = LevelFourDefaultSprite[0];
             }
             else
             {
-                L_Four_Images[0].overrideSprite = level_4ButtonOne_Panel[int.Parse(donotuse2[1])];
+                L_Four_Images[0].overrideSprite = level_4ButtonOne_Panel[int.Parse(savedSpriteIndex[1])];
             }
 
-            if (int.Parse(donotuse2[2]) == 0)
+            if (int.Parse(savedSpriteIndex[2]) == 0)
             {
                 L_Four_Images[1].overrideSprite = LevelFourDefaultSprite[1];
             }
             else
             {
-                L_Four_Images[1].overrideSprite = level_4ButtonTwo_Panel[int.Parse(donotuse2[2])];
+                L_Four_Images[1].overrideSprite = level_4ButtonTwo_Panel[int.Parse(savedSpriteIndex[2])];
             }
 
 
-            if (int.Parse(donotuse2[3]) == 0)
+            if (int.Parse(savedSpriteIndex[3]) == 0)
             {
                 L_Four_Images[2].overrideSprite = LevelFourDefaultSprite[2];
             }
             else
             {
-                L_Four_Images[2].overrideSprite = level_4ButtonThree_Panel[int.Parse(donotuse2[3])];
+                L_Four_Images[2].overrideSprite = level_4ButtonThree_Panel[int.Parse(savedSpriteIndex[3])];
             }
 
-            if (int.Parse(donotuse2[4]) == 0)
+            if (int.Parse(savedSpriteIndex[4]) == 0)
             {
                 L_Four_Images[3].overrideSprite = LevelFourDefaultSprite[3];
             }
             else
             {
-                L_Four_Images[3].overrideSprite = level_4ButtonFour_Panel[int.Parse(donotuse2[4])];
+                L_Four_Images[3].overrideSprite = level_4ButtonFour_Panel[int.Parse(savedSpriteIndex[4])];
             }
 
 
-            if (int.Parse(donotuse2[5]) == 0)
+            if (int.Parse(savedSpriteIndex[5]) == 0)
             {
                 L_Four_Images[4].overrideSprite = LevelFourDefaultSprite[4];
             }
             else
             {
-                L_Four_Images[4].overrideSprite = level_4ButtonFive_Panel[int.Parse(donotuse2[5])];
+                L_Four_Images[4].overrideSprite = level_4ButtonFive_Panel[int.Parse(savedSpriteIndex[5])];
             }
-            if (int.Parse(donotuse2[6]) == 0)
+            if (int.Parse(savedSpriteIndex[6]) == 0)
             {
                 L_Four_Images[5].overrideSprite = LevelFourDefaultSprite[5];
             }
             else
             {
-                L_Four_Images[5].overrideSprite = level_4ButtonSix_Panel[int.Parse(donotuse2[6])];
+                L_Four_Images[5].overrideSprite = level_4ButtonSix_Panel[int.Parse(savedSpriteIndex[6])];
             }
 
-            if (int.Parse(donotuse2[7]) == 0)
+            if (int.Parse(savedSpriteIndex[7]) == 0)
             {
                 L_Four_Images[6].overrideSprite = LevelFourDefaultSprite[6];
             }
             else
             {
-                L_Four_Images[6].overrideSprite = level_4ButtonSeven_Panel[int.Parse(donotuse2[7])];
+                L_Four_Images[6].overrideSprite = level_4ButtonSeven_Panel[int.Parse(savedSpriteIndex[7])];
             }
 
-            if (int.Parse(donotuse2[8]) == 0)
+            if (int.Parse(savedSpriteIndex[8]) == 0)
             {
                 L_Four_Images[7].overrideSprite = LevelFourDefaultSprite[7];
             }
             else
             {
-                L_Four_Images[7].overrideSprite = level_4ButtonEight_Panel[int.Parse(donotuse2[8])];
+                L_Four_Images[7].overrideSprite = level_4ButtonEight_Panel[int.Parse(savedSpriteIndex[8])];
             }
-            if (int.Parse(donotuse2[9]) == 0)
+            if (int.Parse(savedSpriteIndex[9]) == 0)
             {
                 L_Four_Images[8].overrideSprite = LevelFourDefaultSprite[8];
             }
 
             else
             {
-                L_Four_Images[8].overrideSprite = level_4ButtonNine_Panel[int.Parse(donotuse2[9])];
+                L_Four_Images[8].overrideSprite = level_4ButtonNine_Panel[int.Parse(savedSpriteIndex[9])];
             }
             for (int i = 0; i < Panelsbtn.Length; i++)
             {
@@ -767,7 +747,7 @@ public class LevelsController : MonoBehaviour
         // so the room keeps the sprites it has in the scene.
         source = GetComponent<AudioSource>();
         source.Play();
-        parent = levelIndex;
+        selectedLevel = levelIndex;
         // The number is stored as given; a value other than 1 to 4 is saved but activates nothing
         // below.
         PlayerPrefs.SetInt("Level", levelIndex);

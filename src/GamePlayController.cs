@@ -211,8 +211,6 @@ public class GamePlayController : MonoBehaviour
             svebtn.SetActive(true);
         }
         screenid = PlayerPrefs.GetInt("screen");
-        var button = GetComponent<Button>();
-        var iamge = GetComponent<Image>();
         source = GetComponent<AudioSource>();
 
         //Level 1 List
@@ -307,8 +305,8 @@ public void Starter()
             AllItems[6].SetActive(false);
             // The capture waits 0.7 seconds so the hidden items are off screen before the shot.
             // The success panel appears later, at 2.5 seconds, after the capture has run.
-            Invoke("ActuallyShot", (float)0.7);
-            Invoke("AllButtonReturn", (float)1.5f + (float)1);
+            Invoke("ActuallyShot", 0.7f);
+            Invoke("AllButtonReturn", 2.5f);
             // The field order here must match the indexes OnStartGallery reads back: level first,
             // then clock through lamp.
             value = "LevelNo=" + PlayerPrefs.GetInt("Selectlevel")+ " Clock=" + clock1 + " BookShelf=" + bookshelf1 + " SideTable=" + sidetable1 +
@@ -353,7 +351,7 @@ public void Starter()
     {
         Application.CaptureScreenshot("screenshotmygame" + PlayerPrefs.GetInt("finalindex") + ".png");
         yield return new WaitForEndOfFrame();
-        yield return new WaitForSecondsRealtime((float)1.5f);
+        yield return new WaitForSecondsRealtime(1.5f);
     }
     /// <summary>
     /// The file name uses the current "screen" counter, and the counter is then raised. Each
@@ -367,7 +365,7 @@ public void Starter()
         screenid = PlayerPrefs.GetInt("screen") + 1;
         PlayerPrefs.SetInt("screen", screenid);
         yield return new WaitForEndOfFrame();
-        yield return new WaitForSecondsRealtime((float)1.5f);
+        yield return new WaitForSecondsRealtime(1.5f);
     }
     #endregion
 
@@ -607,277 +605,237 @@ public void Starter()
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
             // Splitting on "=" and " " alternates names and values. For example "LevelNo=2
-            // Clock=3" gives [LevelNo, 2, Clock, 3], so values go to valies as [2, 3, ...]. This
-            // works only if no name or value contains a space or "=".
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            // Clock=3" gives [LevelNo, 2, Clock, 3], so values go to savedSpriteIndex as
+            // [2, 3, ...]. This works only if no name or value contains a space or "=".
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            // valies[0] is the level number, so items start at index 1. Clock is 1, and each field
-            // after it takes the next index, up to lamp at 10.
-            clock1 = int.Parse(valies[1]);
+            // savedSpriteIndex[0] is the level number, so items start at index 1. Clock is 1, and
+            // each field after it takes the next index, up to lamp at 10.
+            clock1 = int.Parse(savedSpriteIndex[1]);
         }
         if (bookshelf1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            bookshelf1 = int.Parse(valies[2]);
+            bookshelf1 = int.Parse(savedSpriteIndex[2]);
         }
         if (sidetable1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            sidetable1 = int.Parse(valies[3]);
+            sidetable1 = int.Parse(savedSpriteIndex[3]);
         }
         if (bed1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            bed1 = int.Parse(valies[4]);
+            bed1 = int.Parse(savedSpriteIndex[4]);
         }
         if (cupboard1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            cupboard1 = int.Parse(valies[5]);
+            cupboard1 = int.Parse(savedSpriteIndex[5]);
         }
         if (curtain1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            curtain1 = int.Parse(valies[6]);
+            curtain1 = int.Parse(savedSpriteIndex[6]);
         }
         if (wallpaper1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            wallpaper1 = int.Parse(valies[7]);
+            wallpaper1 = int.Parse(savedSpriteIndex[7]);
         }
         if (centerPiec1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            centerPiec1 = int.Parse(valies[8]);
+            centerPiec1 = int.Parse(savedSpriteIndex[8]);
         }
         if (carpet1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
-            carpet1 = int.Parse(valies[9]);
+            carpet1 = int.Parse(savedSpriteIndex[9]);
         }
         if (lamp1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
             var newstr = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
             Debug.Log("" + newstr);
-            var values = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
-            List<string> stirngs = new List<string>();
-            List<string> valies = new List<string>();
-            bool ff = true;
-            int size = 0;
-            int size1 = 0;
-            for (int i = 0; i < values.Length; i++)
+            var splitStr = newstr.Split(new string[] { "=", " " }, System.StringSplitOptions.None);
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
+            bool isName = true;
+            for (int i = 0; i < splitStr.Length; i++)
             {
-                if (ff)
+                if (isName)
                 {
-                    ff = false;
-                    stirngs.Add(values[i]);
-                    size++;
+                    isName = false;
+                    savedObjectName.Add(splitStr[i]);
                 }
                 else
                 {
-                    ff = true;
-                    valies.Add(values[i]);
-                    size1++;
+                    isName = true;
+                    savedSpriteIndex.Add(splitStr[i]);
                 }
             }
             // Index 10 is the first "lamp" entry. The trailing "lamp1" entry at index 11 is never
             // read.
-            lamp1 = int.Parse(valies[10]);
+            lamp1 = int.Parse(savedSpriteIndex[10]);
         }
     }
 }

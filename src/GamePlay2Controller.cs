@@ -430,26 +430,22 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname = new List<string>(); //to hold both the level name and input value
             List<string> valueonly = new List<string>(); //to hold the only level input value, not name
             bool flag = true;
-            int zz = 0;
-            int dd = 0;
 
 
             // Even positions go to the name list and odd positions to the value list. The values
             // then line up with the enum order shifted by one, because LevelNo comes first:
             // [0]=level, [1]=clock, [2]=bookshelf, ..., [10]=lamp.
-            for (int j = 0; j < FlushAfterspace.Length; j++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag)
                 {
                     flag = false;
-                    valueandname.Add(FlushAfterspace[j]);//including the level names
-                    zz++;
+                    valueandname.Add(FlushAfterspace[i]);//including the level names
                 }
                 else
                 {
                     flag = true;
-                    valueonly.Add(FlushAfterspace[j]);//Array only with level input values
-                    dd++;
+                    valueonly.Add(FlushAfterspace[i]);//Array only with level input values
                 }
             }
             // This needs at least two values in the record, and the token must be an integer, or
@@ -466,23 +462,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname1 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly1 = new List<string>(); //to hold the only level input value, not name
             bool flag1 = true;
-            int bs = 0;
-            int bss = 0;
 
 
-            for (int bt = 0; bt < FlushAfterspace1.Length; bt++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace1.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag1)
                 {
                     flag1 = false;
-                    valueandname1.Add(FlushAfterspace1[bt]);//including the level names
-                    bs++;
+                    valueandname1.Add(FlushAfterspace1[i]);//including the level names
                 }
                 else
                 {
                     flag1 = true;
-                    valueonly1.Add(FlushAfterspace1[bt]);//Array only with level input values
-                    bss++;
+                    valueonly1.Add(FlushAfterspace1[i]);//Array only with level input values
                 }
             }
             bookshelf1 = (int.Parse(valueonly1[2]));
@@ -496,23 +488,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname2 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly2 = new List<string>(); //to hold the only level input value, not name
             bool flag2 = true;
-            int cc = 0;
-            int ccc = 0;
 
 
-            for (int cs = 0; cs < FlushAfterspace2.Length; cs++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace2.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag2)
                 {
                     flag2 = false;
-                    valueandname2.Add(FlushAfterspace2[cs]);//including the level names
-                    cc++;
+                    valueandname2.Add(FlushAfterspace2[i]);//including the level names
                 }
                 else
                 {
                     flag2 = true;
-                    valueonly2.Add(FlushAfterspace2[cs]);//Array only with level input values
-                    ccc++;
+                    valueonly2.Add(FlushAfterspace2[i]);//Array only with level input values
                 }
             }
             sidetable1 = (int.Parse(valueonly2[3]));
@@ -526,23 +514,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname3 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly3 = new List<string>(); //to hold the only level input value, not name
             bool flag3 = true;
-            int vv = 0;
-            int vvv = 0;
 
 
-            for (int vs = 0; vs < FlushAfterspace3.Length; vs++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace3.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag3)
                 {
                     flag3 = false;
-                    valueandname3.Add(FlushAfterspace3[vs]);//including the level names
-                    vv++;
+                    valueandname3.Add(FlushAfterspace3[i]);//including the level names
                 }
                 else
                 {
                     flag3 = true;
-                    valueonly3.Add(FlushAfterspace3[vs]);//Array only with level input values
-                    vvv++;
+                    valueonly3.Add(FlushAfterspace3[i]);//Array only with level input values
                 }
             }
             bed1 = (int.Parse(valueonly3[4]));
@@ -556,23 +540,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname4 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly4 = new List<string>(); //to hold the only level input value, not name
             bool flag4 = true;
-            int xx = 0;
-            int xxx = 0;
 
 
-            for (int xs = 0; xs < FlushAfterspace4.Length; xs++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace4.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag4)
                 {
                     flag4 = false;
-                    valueandname4.Add(FlushAfterspace4[xs]);//including the level names
-                    xx++;
+                    valueandname4.Add(FlushAfterspace4[i]);//including the level names
                 }
                 else
                 {
                     flag4 = true;
-                    valueonly4.Add(FlushAfterspace4[xs]);//Array only with level input values
-                    xxx++;
+                    valueonly4.Add(FlushAfterspace4[i]);//Array only with level input values
                 }
             }
             cupboard1 = (int.Parse(valueonly4[5]));
@@ -586,23 +566,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname5 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly5 = new List<string>(); //to hold the only level input value, not name
             bool flag5 = true;
-            int ccvv = 0;
-            int xxcc = 0;
 
 
-            for (int xsxs = 0; xsxs < FlushAfterspace5.Length; xsxs++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace5.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag5)
                 {
                     flag5 = false;
-                    valueandname5.Add(FlushAfterspace5[xsxs]);//including the level names
-                    ccvv++;
+                    valueandname5.Add(FlushAfterspace5[i]);//including the level names
                 }
                 else
                 {
                     flag5 = true;
-                    valueonly5.Add(FlushAfterspace5[xsxs]);//Array only with level input values
-                    xxcc++;
+                    valueonly5.Add(FlushAfterspace5[i]);//Array only with level input values
                 }
             }
             curtain1 = (int.Parse(valueonly5[6]));
@@ -618,23 +594,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname6 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly6 = new List<string>(); //to hold the only level input value, not name
             bool flag6 = true;
-            int ccxx = 0;
-            int xxaa = 0;
 
 
-            for (int xsxs = 0; xsxs < FlushAfterspace6.Length; xsxs++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace6.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag6)
                 {
                     flag6 = false;
-                    valueandname6.Add(FlushAfterspace6[xsxs]);//including the level names
-                    ccxx++;
+                    valueandname6.Add(FlushAfterspace6[i]);//including the level names
                 }
                 else
                 {
                     flag6 = true;
-                    valueonly6.Add(FlushAfterspace6[xsxs]);//Array only with level input values
-                    xxaa++;
+                    valueonly6.Add(FlushAfterspace6[i]);//Array only with level input values
                 }
             }
 
@@ -649,23 +621,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname7 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly7 = new List<string>(); //to hold the only level input value, not name
             bool flag7 = true;
-            int ccxxxx = 0;
-            int yyaayy = 0;
 
 
-            for (int cxsxs = 0; cxsxs < FlushAfterspace7.Length; cxsxs++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace7.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag7)
                 {
                     flag7 = false;
-                    valueandname7.Add(FlushAfterspace7[cxsxs]);//including the level names
-                    ccxxxx++;
+                    valueandname7.Add(FlushAfterspace7[i]);//including the level names
                 }
                 else
                 {
                     flag7 = true;
-                    valueonly7.Add(FlushAfterspace7[cxsxs]);//Array only with level input values
-                    yyaayy++;
+                    valueonly7.Add(FlushAfterspace7[i]);//Array only with level input values
                 }
             }
             centerPiec1 = (int.Parse(valueonly7[8]));
@@ -679,23 +647,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname8 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly8 = new List<string>(); //to hold the only level input value, not name
             bool flag8 = true;
-            int ccsa = 0;
-            int sadgf = 0;
 
 
-            for (int cxxsxx = 0; cxxsxx < FlushAfterspace8.Length; cxxsxx++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace8.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag8)
                 {
                     flag8 = false;
-                    valueandname8.Add(FlushAfterspace8[cxxsxx]);//including the level names
-                    ccsa++;
+                    valueandname8.Add(FlushAfterspace8[i]);//including the level names
                 }
                 else
                 {
                     flag8 = true;
-                    valueonly8.Add(FlushAfterspace8[cxxsxx]);//Array only with level input values
-                    sadgf++;
+                    valueonly8.Add(FlushAfterspace8[i]);//Array only with level input values
                 }
             }
             carpet1 = (int.Parse(valueonly8[9]));
@@ -709,23 +673,19 @@ public class GamePlay2Controller : MonoBehaviour
             List<string> valueandname9 = new List<string>(); //to hold both the level name and input value
             List<string> valueonly9 = new List<string>(); //to hold the only level input value, not name
             bool flag9 = true;
-            int xcxcx = 0;
-            int sssssd = 0;
 
 
-            for (int cxsxs = 0; cxsxs < FlushAfterspace9.Length; cxsxs++) //Flushing Each Space Value From Array
+            for (int i = 0; i < FlushAfterspace9.Length; i++) //Flushing Each Space Value From Array
             {
                 if (flag9)
                 {
                     flag9 = false;
-                    valueandname9.Add(FlushAfterspace9[cxsxs]);//including the level names
-                    xcxcx++;
+                    valueandname9.Add(FlushAfterspace9[i]);//including the level names
                 }
                 else
                 {
                     flag9 = true;
-                    valueonly9.Add(FlushAfterspace9[cxsxs]);//Array only with level input values
-                    sssssd++;
+                    valueonly9.Add(FlushAfterspace9[i]);//Array only with level input values
                 }
             }
             // Index 10 is the first lamp copy. The record holds twelve values, so index 11 (lamp1)

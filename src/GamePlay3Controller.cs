@@ -79,8 +79,8 @@ public class GamePlay3Controller : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // The save button starts visible when GalleryStart.comeFromGallery is set, instead of waiting for
-        // enough picks in SetFromPanel.
+        // The save button starts visible when GalleryStart.comeFromGallery is set, instead of
+        // waiting for enough picks in SetFromPanel.
         if (GalleryStart.comeFromGallery)
         {
             svebtn.SetActive(true);
@@ -410,33 +410,33 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 // After splitting, even-position tokens are names and odd-position tokens are
-                // numbers. LePass[0] is the level, LePass[1] to LePass[10] are Clock through lamp,
-                // and LePass[11] is lamp1.
+                // numbers. savedSpriteIndex[0] is the level, savedSpriteIndex[1] to
+                // savedSpriteIndex[10] are Clock through lamp, and savedSpriteIndex[11] is lamp1.
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 1 holds the Clock value, which follows LevelNo in the saved record.
-                clock1 = int.Parse(LePass[1]);
+                clock1 = int.Parse(savedSpriteIndex[1]);
             }
 
         }
@@ -448,30 +448,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 2 is BookShelf.
-                bookshelf1 = int.Parse(LePass[2]);
+                bookshelf1 = int.Parse(savedSpriteIndex[2]);
             }
 
         }
@@ -483,30 +483,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 3 is SideTable.
-                sidetable1 = int.Parse(LePass[3]);
+                sidetable1 = int.Parse(savedSpriteIndex[3]);
             }
 
         }
@@ -518,30 +518,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 4 is Bed.
-                bed1 = int.Parse(LePass[4]);
+                bed1 = int.Parse(savedSpriteIndex[4]);
             }
 
         }
@@ -553,30 +553,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 5 is CupBoard.
-                cupboard1 = int.Parse(LePass[5]);
+                cupboard1 = int.Parse(savedSpriteIndex[5]);
             }
 
         }
@@ -588,30 +588,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 6 is Curtain.
-                curtain1 = int.Parse(LePass[6]);
+                curtain1 = int.Parse(savedSpriteIndex[6]);
             }
 
         }
@@ -623,30 +623,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 7 is WallPaper.
-                wallpaper1 = int.Parse(LePass[7]);
+                wallpaper1 = int.Parse(savedSpriteIndex[7]);
             }
 
         }
@@ -658,30 +658,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 8 is CenterPiece.
-                centerPiec1 = int.Parse(LePass[8]);
+                centerPiec1 = int.Parse(savedSpriteIndex[8]);
             }
 
         }
@@ -693,30 +693,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 9 is Carpet.
-                carpet1 = int.Parse(LePass[9]);
+                carpet1 = int.Parse(savedSpriteIndex[9]);
             }
         }
         if (lamp1 == 0)
@@ -726,30 +726,30 @@ public class GamePlay3Controller : MonoBehaviour
                 string value = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
                 Debug.Log(value);
                 string[] values = value.Split(new[] { "=", " " }, System.StringSplitOptions.None);
-                List<string> abc = new List<string>();
-                List<string> LePass = new List<string>();
-                bool val = true;
+                List<string> savedObjectName = new List<string>();
+                List<string> savedSpriteIndex = new List<string>();
+                bool isName = true;
                 int indexO = 0;
                 int indexE = 0;
                 for (int i = 0; i < values.Length; i++)
                 {
 
-                    if (val)
+                    if (isName)
                     {
-                        val = false;
-                        abc.Add(values[i]);
+                        isName = false;
+                        savedObjectName.Add(values[i]);
                         indexO++;
                         continue;
                     }
                     else
                     {
-                        val = true;
-                        LePass.Add(values[i]);
+                        isName = true;
+                        savedSpriteIndex.Add(values[i]);
                         indexE++;
                     }
                 }
                 // Index 10 is lamp. The repeated lamp1 value at index 11 is not read.
-                lamp1 = int.Parse(LePass[10]);
+                lamp1 = int.Parse(savedSpriteIndex[10]);
             }
         }
 	}

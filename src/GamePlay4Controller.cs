@@ -411,10 +411,10 @@ public class GamePlay4Controller : MonoBehaviour
     /// </summary>
     void ControlVoiceOvers()
     {
-        int[] pool = new int[3] { 1, 2, 3 };
-        int[] count = new int[3] { 1, 2, 3 };
+        int[] numbers1 = new int[3] { 1, 2, 3 };
+        int[] numbers2 = new int[3] { 1, 2, 3 };
 
-        if (pool[Random.Range(1, 3)] == count[Random.Range(1, 3)])
+        if (numbers1[Random.Range(1, 3)] == numbers2[Random.Range(1, 3)])
         {
             source.PlayOneShot(voiceOvers[Random.Range(0, voiceOvers.Length)]);
         }
@@ -449,347 +449,348 @@ public class GamePlay4Controller : MonoBehaviour
     {
         if (clock1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
             // Splitting on both '=' and ' ' makes names and values alternate. "LevelNo=4 Clock=2
             // BookShelf=0" becomes LevelNo, 4, Clock, 2, BookShelf, 0.
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            // Even positions go to id and odd positions to nameuser, so nameuser[k] is the k-th
-            // value. nameuser[0] is the level number and nameuser[1] is Clock.
-            for (int i = 0; i < idusername.Length; i++)
+            // Even positions go to savedObjectName and odd positions to savedSpriteIndex, so
+            // savedSpriteIndex[k] is the k-th value. savedSpriteIndex[0] is the level number and
+            // savedSpriteIndex[1] is Clock.
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
             // int.Parse throws on a missing or non-numeric value, which happens when the key is
             // absent and the stored string is empty.
-            clock1 = int.Parse(nameuser[1]);
+            clock1 = int.Parse(savedSpriteIndex[1]);
 
         }
         if (bookshelf1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            bookshelf1 = int.Parse(nameuser[2]);
+            bookshelf1 = int.Parse(savedSpriteIndex[2]);
         }
         if (sidetable1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            sidetable1 = int.Parse(nameuser[3]);
+            sidetable1 = int.Parse(savedSpriteIndex[3]);
         }
 
         if (bed1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            bed1 = int.Parse(nameuser[4]);
+            bed1 = int.Parse(savedSpriteIndex[4]);
         }
         if (cupboard1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            cupboard1 = int.Parse(nameuser[5]);
+            cupboard1 = int.Parse(savedSpriteIndex[5]);
         }
 
         if (curtain1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            curtain1 = int.Parse(nameuser[6]);
+            curtain1 = int.Parse(savedSpriteIndex[6]);
         }
         if (wallpaper1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            wallpaper1 = int.Parse(nameuser[7]);
+            wallpaper1 = int.Parse(savedSpriteIndex[7]);
         }
 
         if (centerPiec1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            centerPiec1 = int.Parse(nameuser[8]);
+            centerPiec1 = int.Parse(savedSpriteIndex[8]);
         }
 
 
         if (carpet1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
-            carpet1 = int.Parse(nameuser[9]);
+            carpet1 = int.Parse(savedSpriteIndex[9]);
         }
         if (lamp1 == 0 && !SettingEnvoirement.comeFromLevelSelection)
         {
-            string username = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
-            Debug.Log(username);
-            string[] idusername = username.Split(new[] { "=", " " }, System.StringSplitOptions.None);
+            string savedData = PlayerPrefs.GetString("key" + PlayerPrefs.GetInt("finalindex"));
+            Debug.Log(savedData);
+            string[] splitStr = savedData.Split(new[] { "=", " " }, System.StringSplitOptions.None);
 
-            List<string> id = new List<string>();
-            List<string> nameuser = new List<string>();
+            List<string> savedObjectName = new List<string>();
+            List<string> savedSpriteIndex = new List<string>();
 
             bool value = true;
             int vari1 = 0;
             int vari2 = 0;
 
 
-            for (int i = 0; i < idusername.Length; i++)
+            for (int i = 0; i < splitStr.Length; i++)
             {
                 if (value)
                 {
                     value = false;
-                    id.Add(idusername[i]);
+                    savedObjectName.Add(splitStr[i]);
                     vari1++;
 
                 }
                 else
                 {
                     value = true;
-                    nameuser.Add(idusername[i]);
+                    savedSpriteIndex.Add(splitStr[i]);
                     vari2++;
                 }
 
             }
             // The save string holds two lamp entries. Index 10 is the first of them and index 11
             // is the second.
-            lamp1 = int.Parse(nameuser[10]);
+            lamp1 = int.Parse(savedSpriteIndex[10]);
         }
 
     }

@@ -363,10 +363,10 @@ public class GamePlay3Controller : MonoBehaviour
         // Random.Range(1, 3) on ints returns 1 or 2, so only entries 2 and 3 are compared. Because
         // both arrays are the same, the voice-over plays when the two draws match, which is about
         // half the time.
-        int[] k = { 1, 2, 3 };
-        int[] v = { 1, 2, 3 };
+        int[] numbers1 = { 1, 2, 3 };
+        int[] numbers2 = { 1, 2, 3 };
 
-        if (k[Random.Range(1, 3)] == v[Random.Range(1, 3)])
+        if (numbers1[Random.Range(1, 3)] == numbers2[Random.Range(1, 3)])
         {
             source.PlayOneShot(voiceOvers[Random.Range(0, voiceOvers.Length)]);
         }

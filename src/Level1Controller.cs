@@ -138,7 +138,7 @@ public class Level1Controller : MonoBehaviour
         PlayerPrefs.SetInt("Level", int.Parse(levelIndex));
         PlayerPrefs.Save();
         // String comparison, so "01" would not match even though it parses to 1.
-        if (levelIndex == 1.ToString())
+        if (levelIndex == "1")
         {
             LOneobject.SetActive(true);
 

@@ -129,7 +129,7 @@ public class Level2Controller : MonoBehaviour
         PlayerPrefs.SetInt("Level", int.Parse(levelIndex));
         PlayerPrefs.Save();
         // Matches only the exact text "2". Leading zeros or spaces fail the comparison.
-        if (levelIndex == 2.ToString())
+        if (levelIndex == "2")
         {
 
             LTwoobject.SetActive(true);

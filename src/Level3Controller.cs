@@ -133,7 +133,7 @@ public class Level3Controller : MonoBehaviour
         PlayerPrefs.SetInt("Level", int.Parse(levelIndex));
         PlayerPrefs.Save();
         // Exact string match against "3".
-        if (levelIndex == 3.ToString())
+        if (levelIndex == "3")
         {
             LThreeobject.SetActive(true);
 

@@ -127,7 +127,7 @@ public class Level4Controller : MonoBehaviour
         PlayerPrefs.SetInt("Level", int.Parse(levelIndex));
         PlayerPrefs.Save();
         // Only the exact text "4" opens this picture from the gallery.
-        if (levelIndex == 4.ToString())
+        if (levelIndex == "4")
         {
             LFourobject.SetActive(true);
 
